@@ -12,6 +12,9 @@ namespace StandIn
     /// <summary>The body of a native method: args[i] is an object pointer or a pointer to a value.</summary>
     internal unsafe delegate IntPtr NativeCode(IntPtr self, void** args);
 
+    /// <summary>The body of a native method that returns void (0 to the caller).</summary>
+    internal unsafe delegate void NativeAction(IntPtr self, void** args);
+
     internal sealed class NativeField
     {
         public string Name;
@@ -71,6 +74,9 @@ namespace StandIn
             Methods.Add(method);
             return method;
         }
+
+        public unsafe NativeMethod Void(int token, string name, int parameters, NativeAction code)
+            => Method(token, name, parameters, (self, args) => { code(self, args); return IntPtr.Zero; });
     }
 
     internal static unsafe class HostRuntime

@@ -45,6 +45,7 @@ namespace StandIn
             MethodHandle = MethodInfo.Field("_method", Primitives[typeof(IntPtr)]);
             MethodInfo.Method(100663300, "MakeGenericMethod", 1, (self, args) =>
                 MethodObject(HostRuntime.Close(HostRuntime.From<NativeMethod>(HostRuntime.Ref<IntPtr>(self, MethodHandle)), Classes((IntPtr)args[0]))));
+            DefineIO();
         }
 
         /// <summary>The classes of the System.Type objects in a native array.</summary>

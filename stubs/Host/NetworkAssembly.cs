@@ -37,6 +37,7 @@ namespace StandIn
             AverageData.Field("refreshTime", Mscorlib.Primitives[typeof(double)]);
             AverageData.Field("counterPrev", Mscorlib.Primitives[typeof(ulong)]);
             AverageData.Field("counterNext", Mscorlib.Primitives[typeof(ulong)]);
+            DefineMessages();
         }
     }
 }
