@@ -46,6 +46,8 @@ namespace StandIn
             MethodInfo.Method(100663300, "MakeGenericMethod", 1, (self, args) =>
                 MethodObject(HostRuntime.Close(HostRuntime.From<NativeMethod>(HostRuntime.Ref<IntPtr>(self, MethodHandle)), Classes((IntPtr)args[0]))));
             DefineIO();
+            DefineCollections();
+            DefineDiagnostics();
         }
 
         /// <summary>The classes of the System.Type objects in a native array.</summary>

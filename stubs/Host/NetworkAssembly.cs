@@ -38,6 +38,7 @@ namespace StandIn
             AverageData.Field("counterPrev", Mscorlib.Primitives[typeof(ulong)]);
             AverageData.Field("counterNext", Mscorlib.Primitives[typeof(ulong)]);
             DefineMessages();
+            DefineTime();
         }
     }
 }
