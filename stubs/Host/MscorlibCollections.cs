@@ -1,13 +1,13 @@
-// The stand-in of the host's IL2CPP runtime: the native generic collections of mscorlib. Each keeps
-// its items as raw slots (an object pointer, or a value's bytes) in a native byte array, and finds
-// an item by comparing those bytes.
+// The stand-in of the host's IL2CPP runtime: the native generic collections of mscorlib, and
+// ListHashSet`1 of another native assembly. Each keeps its items as raw slots (an object pointer,
+// or a value's bytes) in a native byte array, and finds an item by comparing those bytes.
 using System;
 
 namespace StandIn
 {
     internal static unsafe partial class Mscorlib
     {
-        public static NativeClass Dictionary;
+        public static NativeClass Dictionary, List, ListHashSet;
 
         private static void DefineCollections()
         {
@@ -36,6 +36,42 @@ namespace StandIn
                 });
                 c.Void(0, "Clear", 0, (self, args) => HostRuntime.Ref<int>(self, count) = 0);
             };
+
+            List = HostRuntime.Define(Assembly, "System.Collections.Generic", "List`1", Object);
+            List.Close = c => DefineList(c, 100663314, unique: false);
+            ListHashSet = HostRuntime.Define("Facepunch.System.dll", "", "ListHashSet`1", Object);
+            ListHashSet.Close = c =>
+            {
+                var (items, size) = DefineList(c, 100663297, unique: true);
+                c.Method(100663298, "Contains", 1, (self, args) =>
+                    HostRuntime.Box(IndexOf(HostRuntime.Ref<IntPtr>(self, items), HostRuntime.Ref<int>(self, size), c.Arguments[0], Slot(args, 0, c.Arguments[0])) >= 0));
+            };
+        }
+
+        /// <summary>A list's fields and members on a closed class; a unique list adds an item only once.</summary>
+        private static (NativeField, NativeField) DefineList(NativeClass c, int countToken, bool unique)
+        {
+            NativeClass item = c.Arguments[0];
+            NativeField items = c.Field("_items", HostRuntime.ArrayOf(Primitives[typeof(byte)])), size = c.Field("_size", Primitives[typeof(int)]);
+            c.Method(countToken, "get_Count", 0, (self, args) => HostRuntime.Box(HostRuntime.Ref<int>(self, size)));
+            c.Void(0, "Add", 1, (self, args) =>
+            {
+                ref int n = ref HostRuntime.Ref<int>(self, size);
+                if (!unique || IndexOf(HostRuntime.Ref<IntPtr>(self, items), n, item, Slot(args, 0, item)) < 0)
+                    Put(ref HostRuntime.Ref<IntPtr>(self, items), n++, item, Slot(args, 0, item));
+            });
+            c.Method(0, "Remove", 1, (self, args) =>
+            {
+                ref int n = ref HostRuntime.Ref<int>(self, size);
+                int index = IndexOf(HostRuntime.Ref<IntPtr>(self, items), n, item, Slot(args, 0, item));
+                if (index < 0) return HostRuntime.Box(false);
+                var bytes = HostRuntime.Bytes(HostRuntime.Ref<IntPtr>(self, items));
+                bytes.Slice((index + 1) * item.SlotSize, (n - index - 1) * item.SlotSize).CopyTo(bytes.Slice(index * item.SlotSize));
+                n--;
+                return HostRuntime.Box(true);
+            });
+            c.Void(0, "Clear", 0, (self, args) => HostRuntime.Ref<int>(self, size) = 0);
+            return (items, size);
         }
 
         /// <summary>The bytes of argument i of a class: the object pointer itself, or the value it points at.</summary>

@@ -1,12 +1,13 @@
-// The stand-in of the host's IL2CPP runtime: the native System.IO streams. A MemoryStream keeps its
-// bytes in a native byte array (_buffer) of which _length are used, and reads and writes at _position.
+// The stand-in of the host's IL2CPP runtime: the native System.IO streams, and a BinaryWriter that
+// writes a long to its stream. A MemoryStream keeps its bytes in a native byte array (_buffer) of
+// which _length are used, and reads and writes at _position.
 using System;
 
 namespace StandIn
 {
     internal static unsafe partial class Mscorlib
     {
-        public static NativeClass Stream, MemoryStream;
+        public static NativeClass Stream, MemoryStream, BinaryWriter;
         private static NativeField buffer, length, position;
 
         private static void DefineIO()
@@ -37,6 +38,11 @@ namespace StandIn
                 HostRuntime.Ref<int>(self, position) < HostRuntime.Ref<int>(self, length) ? HostRuntime.Bytes(HostRuntime.Ref<IntPtr>(self, buffer))[HostRuntime.Ref<int>(self, position)++] : -1));
             MemoryStream.Void(0, "Write", 3, (self, args) => WriteAt(ref HostRuntime.Ref<IntPtr>(self, buffer), ref HostRuntime.Ref<int>(self, position),
                 ref HostRuntime.Ref<int>(self, length), HostRuntime.Bytes((IntPtr)args[0]).Slice(*(int*)args[1], *(int*)args[2])));
+
+            BinaryWriter = HostRuntime.Define(Assembly, "System.IO", "BinaryWriter", Object);
+            var output = BinaryWriter.Field("OutStream", Stream);
+            BinaryWriter.Void(100663312, ".ctor", 1, (self, args) => HostRuntime.Ref<IntPtr>(self, output) = (IntPtr)args[0]);
+            BinaryWriter.Void(0, "Write", 1, (self, args) => Write(HostRuntime.Ref<IntPtr>(self, output), new ReadOnlySpan<byte>(args[0], sizeof(long))));
         }
 
         /// <summary>Writes the bytes into a native byte array at position, growing the array as needed, and moves position and length on.</summary>

@@ -39,6 +39,7 @@ namespace StandIn
             AverageData.Field("counterNext", Mscorlib.Primitives[typeof(ulong)]);
             DefineMessages();
             DefineTime();
+            DefineVisibility();
         }
     }
 }
