@@ -18,7 +18,7 @@ namespace StandIn
         {
             var c = HostRuntime.Find(fullName) ?? throw new ArgumentException("No native class " + fullName);
             HostRuntime.Initialise(c);
-            return HostRuntime.New(c, args.Select(a => a is IntPtr obj ? obj : Box(a) + HostRuntime.Header).ToArray());
+            return HostRuntime.Construct(c, args.Select(a => a is IntPtr obj ? obj : Box(a) + HostRuntime.Header).ToArray());
         }
 
         private static IntPtr Box(object value)

@@ -36,7 +36,7 @@ namespace StandIn
     internal sealed class NativeClass
     {
         public string Assembly, Namespace, Name;
-        public NativeClass Parent, Definition, ArrayClass;
+        public NativeClass Parent, ArrayClass;
         public NativeClass[] Arguments;
         public bool IsValueType, Initialised;
         public int Size = HostRuntime.Header;
@@ -141,7 +141,7 @@ namespace StandIn
             {
                 string key = definition.Handle + "[" + string.Join(",", arguments.Select(a => a.Handle)) + "]";
                 if (closed.TryGetValue(key, out object found)) return (NativeClass)found;
-                var c = new NativeClass { Assembly = definition.Assembly, Namespace = definition.Namespace, Name = definition.Name, Parent = definition.Parent, Definition = definition, Arguments = arguments, Size = definition.Parent.Size };
+                var c = new NativeClass { Assembly = definition.Assembly, Namespace = definition.Namespace, Name = definition.Name, Parent = definition.Parent, Arguments = arguments, Size = definition.Parent.Size };
                 c.Handle = HandleOf(c);
                 closed[key] = c;
                 definition.Close(c);
@@ -173,7 +173,7 @@ namespace StandIn
         public static IntPtr New(NativeClass c) => Alloc(c, Math.Max(c.Size, Header + IntPtr.Size));
 
         /// <summary>New object of the class, with its native constructor of that many arguments run.</summary>
-        public static IntPtr New(NativeClass c, params IntPtr[] args)
+        public static IntPtr Construct(NativeClass c, params IntPtr[] args)
         {
             var obj = New(c);
             var ctor = c.Methods.FirstOrDefault(m => m.Name == ".ctor" && m.Parameters == args.Length);

@@ -3,7 +3,6 @@
 // of its NetRead, and NetRead reads it little-endian from _position. XorCryptography is the host's
 // plain implementer of INetworkCryptocraphy.
 using System;
-using System.Linq;
 using System.Text;
 
 namespace StandIn
@@ -35,7 +34,7 @@ namespace StandIn
                 HostRuntime.Ref<IntPtr>(IntPtr.Zero, byteBuffer) = HostRuntime.NewArray(Mscorlib.Primitives[typeof(byte)], 1024);
                 HostRuntime.Ref<IntPtr>(IntPtr.Zero, charBuffer) = HostRuntime.NewArray(Mscorlib.Primitives[typeof(char)], 1024);
             };
-            netRead.Void(100663438, ".ctor", 0, (self, args) => HostRuntime.Ref<IntPtr>(self, readStream) = HostRuntime.New(Mscorlib.MemoryStream, new IntPtr[0]));
+            netRead.Void(100663438, ".ctor", 0, (self, args) => HostRuntime.Ref<IntPtr>(self, readStream) = HostRuntime.Construct(Mscorlib.MemoryStream));
             netRead.Method(100663396, "GetStreamForDecryption", 0, (self, args) =>
             {
                 IntPtr stream = HostRuntime.Ref<IntPtr>(self, readStream);
@@ -77,7 +76,7 @@ namespace StandIn
             writeData = netWrite.Field("data", bytes);
             writePosition = netWrite.Field("position", int32);
             writeLength = netWrite.Field("length", int32);
-            netWrite.Init = () => HostRuntime.Ref<IntPtr>(IntPtr.Zero, buffer) = HostRuntime.New(Mscorlib.MemoryStream, new IntPtr[0]);
+            netWrite.Init = () => HostRuntime.Ref<IntPtr>(IntPtr.Zero, buffer) = HostRuntime.Construct(Mscorlib.MemoryStream);
             netWrite.Void(100663440, ".ctor", 1, (self, args) => HostRuntime.Ref<IntPtr>(self, writeNetwork) = (IntPtr)args[0]);
             netWrite.Void(100663441, "Shutdown", 0, (self, args) => HostRuntime.Ref<IntPtr>(self, writeNetwork) = IntPtr.Zero);
             netWrite.Method(100663442, "Start", 0, (self, args) =>
@@ -112,8 +111,8 @@ namespace StandIn
             baseNetwork.Void(100663309, "set_write", 1, (self, args) => HostRuntime.Ref<IntPtr>(self, networkWrite) = (IntPtr)args[0]);
             baseNetwork.Void(100663310, ".ctor", 0, (self, args) =>
             {
-                HostRuntime.Ref<IntPtr>(self, networkRead) = HostRuntime.New(netRead, new IntPtr[0]);
-                HostRuntime.Ref<IntPtr>(self, networkWrite) = HostRuntime.New(netWrite, self);
+                HostRuntime.Ref<IntPtr>(self, networkRead) = HostRuntime.Construct(netRead);
+                HostRuntime.Ref<IntPtr>(self, networkWrite) = HostRuntime.Construct(netWrite, self);
             });
             baseNetwork.Void(100663311, "Send", 2, (self, args) =>
             {
@@ -129,7 +128,7 @@ namespace StandIn
                 IntPtr stream = HostRuntime.Call(read, "GetStreamForDecryption");
                 HostRuntime.Call(cryptography, "Decrypt", (IntPtr)args[0], stream);
                 long position = HostRuntime.Ref<long>(read, readPosition);
-                Load(read, Message(read).Slice(0, (int)position).ToArray().Concat(Mscorlib.Contents(stream).ToArray()).ToArray());
+                Load(read, [.. Message(read).Slice(0, (int)position), .. Mscorlib.Contents(stream)]);
                 HostRuntime.Ref<long>(read, readPosition) = position;
             });
             baseNetwork.Void(100663315, "Record", 2, (self, args) => Mscorlib.Write((IntPtr)args[1], Message(HostRuntime.Ref<IntPtr>(self, networkRead))));

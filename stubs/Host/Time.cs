@@ -24,7 +24,7 @@ namespace StandIn
             stopwatch = timeEx.Static("stopwatch", Mscorlib.Stopwatch);
             timeEx.Init = () =>
             {
-                HostRuntime.Ref<IntPtr>(IntPtr.Zero, stopwatch) = HostRuntime.New(Mscorlib.Stopwatch, new IntPtr[0]);
+                HostRuntime.Ref<IntPtr>(IntPtr.Zero, stopwatch) = HostRuntime.Construct(Mscorlib.Stopwatch);
                 HostRuntime.Call(HostRuntime.Ref<IntPtr>(IntPtr.Zero, stopwatch), "Start");
             };
             timeEx.Method(100663381, "get_realtimeSinceStartup", 0, (self, args) => HostRuntime.Box(RealtimeSinceStartup()));
@@ -54,7 +54,7 @@ namespace StandIn
                 var dictionary = HostRuntime.Close(Mscorlib.Dictionary, new[] { c.Arguments[0], averageValue });
                 var dict = c.Field("dict", dictionary);
                 c.Void(100663379, "Clear", 0, (self, args) => HostRuntime.Call(HostRuntime.Ref<IntPtr>(self, dict), "Clear"));
-                c.Void(100663380, ".ctor", 0, (self, args) => HostRuntime.Ref<IntPtr>(self, dict) = HostRuntime.New(dictionary, new IntPtr[0]));
+                c.Void(100663380, ".ctor", 0, (self, args) => HostRuntime.Ref<IntPtr>(self, dict) = HostRuntime.Construct(dictionary));
             };
         }
 

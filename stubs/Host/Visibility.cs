@@ -21,8 +21,8 @@ namespace StandIn
             {
                 HostRuntime.Ref<IntPtr>(self, manager) = (IntPtr)args[0];
                 HostRuntime.Ref<uint>(self, id) = *(uint*)args[1];
-                HostRuntime.Ref<IntPtr>(self, networkables) = HostRuntime.New(networkableSet, new IntPtr[0]);
-                HostRuntime.Ref<IntPtr>(self, subscribers) = HostRuntime.New(connectionList, new IntPtr[0]);
+                HostRuntime.Ref<IntPtr>(self, networkables) = HostRuntime.Construct(networkableSet);
+                HostRuntime.Ref<IntPtr>(self, subscribers) = HostRuntime.Construct(connectionList);
             });
             group.Void(100663556, "Dispose", 0, (self, args) =>
             {
