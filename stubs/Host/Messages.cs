@@ -30,9 +30,9 @@ namespace StandIn
             var charBuffer = netRead.Static("charBuffer", HostRuntime.ArrayOf(Mscorlib.Primitives[typeof(char)]));
             netRead.Init = () =>
             {
-                HostRuntime.Ref<int>(IntPtr.Zero, bufferSize) = 1024;
-                HostRuntime.Ref<IntPtr>(IntPtr.Zero, byteBuffer) = HostRuntime.NewArray(Mscorlib.Primitives[typeof(byte)], 1024);
-                HostRuntime.Ref<IntPtr>(IntPtr.Zero, charBuffer) = HostRuntime.NewArray(Mscorlib.Primitives[typeof(char)], 1024);
+                int size = HostRuntime.Ref<int>(IntPtr.Zero, bufferSize) = 1024;
+                HostRuntime.Ref<IntPtr>(IntPtr.Zero, byteBuffer) = HostRuntime.NewArray(Mscorlib.Primitives[typeof(byte)], size);
+                HostRuntime.Ref<IntPtr>(IntPtr.Zero, charBuffer) = HostRuntime.NewArray(Mscorlib.Primitives[typeof(char)], size);
             };
             netRead.Void(100663438, ".ctor", 0, (self, args) => HostRuntime.Ref<IntPtr>(self, readStream) = HostRuntime.Construct(Mscorlib.MemoryStream));
             netRead.Method(100663396, "GetStreamForDecryption", 0, (self, args) =>

@@ -7,7 +7,7 @@ namespace StandIn
 {
     internal static unsafe partial class Mscorlib
     {
-        public static NativeClass Stream, MemoryStream, BinaryWriter;
+        public static NativeClass Stream, MemoryStream;
         private static NativeField buffer, length, position;
 
         private static void DefineIO()
@@ -39,10 +39,10 @@ namespace StandIn
             MemoryStream.Void(0, "Write", 3, (self, args) => WriteAt(ref HostRuntime.Ref<IntPtr>(self, buffer), ref HostRuntime.Ref<int>(self, position),
                 ref HostRuntime.Ref<int>(self, length), HostRuntime.Bytes((IntPtr)args[0]).Slice(*(int*)args[1], *(int*)args[2])));
 
-            BinaryWriter = HostRuntime.Define(Assembly, "System.IO", "BinaryWriter", Object);
-            var output = BinaryWriter.Field("OutStream", Stream);
-            BinaryWriter.Void(100663312, ".ctor", 1, (self, args) => HostRuntime.Ref<IntPtr>(self, output) = (IntPtr)args[0]);
-            BinaryWriter.Void(0, "Write", 1, (self, args) => Write(HostRuntime.Ref<IntPtr>(self, output), new ReadOnlySpan<byte>(args[0], sizeof(long))));
+            var binaryWriter = HostRuntime.Define(Assembly, "System.IO", "BinaryWriter", Object);
+            var output = binaryWriter.Field("OutStream", Stream);
+            binaryWriter.Void(100663312, ".ctor", 1, (self, args) => HostRuntime.Ref<IntPtr>(self, output) = (IntPtr)args[0]);
+            binaryWriter.Void(0, "Write", 1, (self, args) => Write(HostRuntime.Ref<IntPtr>(self, output), new ReadOnlySpan<byte>(args[0], sizeof(long))));
         }
 
         /// <summary>Writes the bytes into a native byte array at position, growing the array as needed, and moves position and length on.</summary>

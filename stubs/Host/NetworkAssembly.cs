@@ -9,7 +9,7 @@ namespace StandIn
     {
         public const string Assembly = "Facepunch.Network.dll";
 
-        public static NativeClass Connection, Networkable, Manager, SendInfo, Cryptography, AverageData;
+        public static NativeClass Connection, Networkable, Manager, Cryptography, AverageData;
 
         /// <summary>A native constructor or method that has nothing to do beyond its base's.</summary>
         private static readonly NativeCode Nothing = (self, args) => IntPtr.Zero;
@@ -31,7 +31,7 @@ namespace StandIn
             Connection = HostRuntime.Define(Assembly, "Network", "Connection", Mscorlib.Object);
             Networkable = HostRuntime.Define(Assembly, "Network", "Networkable", Mscorlib.Object);
             Manager = HostRuntime.Define(Assembly, "Network.Visibility", "Manager", Mscorlib.Object);
-            SendInfo = HostRuntime.Define(Assembly, "Network", "SendInfo", Mscorlib.ValueType, valueType: true);
+            HostRuntime.Define(Assembly, "Network", "SendInfo", Mscorlib.ValueType, valueType: true);
             Cryptography = HostRuntime.Define(Assembly, "Network", "INetworkCryptocraphy", null);
             AverageData = HostRuntime.Define(Assembly, "Network", "TimeAverageValueData", Mscorlib.ValueType, valueType: true);
             AverageData.Field("refreshTime", Mscorlib.Primitives[typeof(double)]);
