@@ -135,7 +135,6 @@ namespace StandIn
             baseNetwork.Method(100663316, "GetDebug", 1, (self, args) =>
                 HostRuntime.NewString($"messages sent: {HostRuntime.Ref<int>(self, messagesSent)}, bytes sent: {HostRuntime.Ref<long>(self, bytesSent)}"));
 
-            Cryptography.Method(0, "Decrypt", 2, null);
             var xor = HostRuntime.Define("Host.dll", "StandIn", "XorCryptography", Mscorlib.Object);
             var key = xor.Field("key", Mscorlib.Primitives[typeof(byte)]);
             xor.Void(0, ".ctor", 1, (self, args) => HostRuntime.Ref<byte>(self, key) = *(byte*)args[0]);

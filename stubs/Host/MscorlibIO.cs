@@ -20,7 +20,6 @@ namespace StandIn
             Stream.Method(100663305, "get_Position", 0, null);
             Stream.Method(100663306, "Flush", 0, null);
             Stream.Method(100663307, "ReadByte", 0, null);
-            Stream.Method(100663308, "Write", 3, null);
 
             MemoryStream = HostRuntime.Define(Assembly, "System.IO", "MemoryStream", Stream);
             buffer = MemoryStream.Field("_buffer", HostRuntime.ArrayOf(Primitives[typeof(byte)]));
