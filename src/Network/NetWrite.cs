@@ -22,10 +22,9 @@ namespace Network
                 IntPtr native;
                 // Copies the static field's current reference into a local. The field has no
                 // owning instance, so no object pointer is needed.
-                IL2CPP.il2cpp_field_static_get_value(Network.NetWrite.NativeFieldInfoPtr_buffer, (void*) (&native));
-                IntPtr intPtr = native;
+                IL2CPP.il2cpp_field_static_get_value(Network.NetWrite.NativeFieldInfoPtr_buffer, &native);
                 Il2CppSystem.IO.MemoryStream memoryStream;
-                if (intPtr == (IntPtr)0)
+                if (native == IntPtr.Zero)
                 {
                     memoryStream = null;
                 }
@@ -34,7 +33,7 @@ namespace Network
                     // A new wrapper is created on every read. Two reads of the same native object
                     // give different managed objects, so compare their pointers rather than the
                     // wrappers.
-                    memoryStream = new Il2CppSystem.IO.MemoryStream(intPtr);
+                    memoryStream = new Il2CppSystem.IO.MemoryStream(native);
                 }
                 return memoryStream;
             }
@@ -52,12 +51,12 @@ namespace Network
                 // A field's address is the native object base plus the field's offset in the
                 // native class layout. The offset is asked of the runtime on every access instead
                 // of being fixed in code.
-                IntPtr intPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_netwrite)));
+                IntPtr valuePtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_netwrite));
                 // This reads the object reference stored in the field. Zero means the native field
                 // is null.
-                IntPtr intPtr2 = *(IntPtr*) ((void*) intPtr);
+                IntPtr objPtr = *(IntPtr*) valuePtr;
                 BaseNetwork baseNetwork;
-                if (intPtr2 == (IntPtr)0)
+                if (objPtr == IntPtr.Zero)
                 {
                     baseNetwork = null;
                 }
@@ -65,17 +64,17 @@ namespace Network
                 {
                     // A fresh wrapper per read, as with buffer, so reference equality between
                     // reads does not hold.
-                    baseNetwork = new BaseNetwork(intPtr2);
+                    baseNetwork = new BaseNetwork(objPtr);
                 }
                 return baseNetwork;
             }
             set
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr instance = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // The store goes through the GC write barrier so the collector sees the new
                 // reference. A plain pointer write could let the referenced object be collected or
                 // moved unnoticed. A null value becomes a zero pointer, which clears the field.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr) ((byte*) intPtr + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_netwrite))), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(instance, (IntPtr) ((byte*) instance + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_netwrite)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -83,25 +82,25 @@ namespace Network
         {
             get
             {
-                IntPtr intPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_data)));
-                IntPtr intPtr2 = *(IntPtr*) ((void*) intPtr);
+                IntPtr valuePtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_data));
+                IntPtr objPtr = *(IntPtr*) valuePtr;
                 Il2CppStructArray<byte> il2CppStructArray;
-                if (intPtr2 == (IntPtr)0)
+                if (objPtr == IntPtr.Zero)
                 {
                     il2CppStructArray = null;
                 }
                 else
                 {
-                    il2CppStructArray = new Il2CppStructArray<byte>(intPtr2);
+                    il2CppStructArray = new Il2CppStructArray<byte>(objPtr);
                 }
                 return il2CppStructArray;
             }
             set
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr instance = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Same write-barrier rule as netwrite. A null array stores zero, and the getter
                 // then returns null.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr) ((byte*) intPtr + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_data))), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(instance, (IntPtr) ((byte*) instance + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_data)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -109,15 +108,15 @@ namespace Network
         {
             get
             {
-                IntPtr intPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_position)));
+                IntPtr valuePtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_position));
                 // A raw 4-byte read of the native int field, with no bounds check and no
                 // synchronisation. It is separate from the virtual Position property, which
                 // returns a long through a method call.
-                return *(int*) ((void*) intPtr);
+                return *(int*) valuePtr;
             }
             set
             {
-                *(int*) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_position))) = value;
+                *(int*) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_position)) = value;
             }
         }
 
@@ -125,14 +124,14 @@ namespace Network
         {
             get
             {
-                IntPtr intPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_length)));
+                IntPtr valuePtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_length));
                 // Reads the native int length field directly. Length goes through the virtual
                 // getter instead and may not report this same value.
-                return *(int*) ((void*) intPtr);
+                return *(int*) valuePtr;
             }
             set
             {
-                *(int*) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (long) ((ulong) IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_length))) = value;
+                *(int*) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(Network.NetWrite.NativeFieldInfoPtr_length)) = value;
             }
         }
 
@@ -140,16 +139,16 @@ namespace Network
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 557995, XrefRangeEnd = 558004, MetadataInitTokenRva = 37269516L, MetadataInitFlagRva = 47762364L)]
         public unsafe NetWrite(BaseNetwork netwrite) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NetWrite>.NativeClassPtr))
         {
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             // One stack slot per native argument. For a reference-type argument the slot holds the
             // object pointer itself, and zero for null.
             IntPtr* array = stackalloc IntPtr[1];
             *array = IL2CPP.Il2CppObjectBaseToPtr(netwrite);
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr__ctor_Public_Void_BaseNetwork_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
+            IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr__ctor_Public_Void_BaseNetwork_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
             // The native call reports a thrown exception through this pointer instead of
             // unwinding. This line turns it into a managed exception, so a failure never passes
             // silently.
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(0)]
@@ -158,11 +157,11 @@ namespace Network
         {
             // Throws if this wrapper's pointer is zero, before any runtime call is made.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             // Methods with no parameters pass a null argument array.
             IntPtr* array = null;
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Shutdown_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Shutdown_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(13)]
@@ -170,13 +169,13 @@ namespace Network
         public unsafe bool Start()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = null;
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Start_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Start_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
             // The boolean comes back boxed and is read through its unboxed data. The exception
             // check runs first, so a failed call throws before a null result is ever dereferenced.
-            return *(bool*) (void*) IL2CPP.il2cpp_object_unbox(o);
+            return *(bool*) IL2CPP.il2cpp_object_unbox(result);
         }
 
         [CallerCount(13)]
@@ -184,22 +183,22 @@ namespace Network
         public unsafe void Send(SendInfo info)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = stackalloc IntPtr[1];
             *array = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(info));
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Send_Public_Void_SendInfo_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Send_Public_Void_SendInfo_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(0)]
         public unsafe void Bytes(Il2CppStructArray<byte> val)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = stackalloc IntPtr[1];
             *array = IL2CPP.Il2CppObjectBaseToPtr(val);
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Bytes_Public_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_Bytes_Public_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(8)]
@@ -207,35 +206,34 @@ namespace Network
         public unsafe void String(string val)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = stackalloc IntPtr[1];
             *array = IL2CPP.ManagedStringToIl2Cpp(val);
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_String_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_String_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(0)]
         public unsafe override Il2CppStructArray<byte> GetBuffer()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = null;
             // The method is resolved against the object's runtime class, so an override in a
             // native subclass runs instead of this class's own body. Start, Send, Bytes and the
             // other non-virtual members call their method pointer directly.
-            IntPtr value = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_GetBuffer_Public_Virtual_Il2CppStructArray_1_Byte_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
-            IntPtr intPtr = value;
+            IntPtr value = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_GetBuffer_Public_Virtual_Il2CppStructArray_1_Byte_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
             Il2CppStructArray<byte> result;
             // A zero pointer from the native GetBuffer is returned as null rather than wrapped.
-            if (value == (IntPtr)0)
+            if (value == IntPtr.Zero)
             {
                 result = null;
             }
             else
             {
                 // The returned array aliases the stream's native storage; it is not a copy.
-                result = new Il2CppStructArray<byte>(intPtr);
+                result = new Il2CppStructArray<byte>(value);
             }
             return result;
         }
@@ -245,14 +243,14 @@ namespace Network
         public unsafe void BytesWithSize(Il2CppStructArray<byte> b)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = stackalloc IntPtr[1];
             *array = IL2CPP.Il2CppObjectBaseToPtr(b);
             // This overload is chosen when the argument's static type is a byte array. A
             // MemoryStream argument binds to the overload below, which calls a separate native
             // method.
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_BytesWithSize_Public_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_BytesWithSize_Public_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(1)]
@@ -260,12 +258,12 @@ namespace Network
         public unsafe void BytesWithSize(Il2CppSystem.IO.MemoryStream val)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = stackalloc IntPtr[1];
             *array = IL2CPP.Il2CppObjectBaseToPtr(val);
             // Passes the stream object itself. Reading from it is done on the native side.
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_BytesWithSize_Public_Void_MemoryStream_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IL2CPP.il2cpp_runtime_invoke(Network.NetWrite.NativeMethodInfoPtr_BytesWithSize_Public_Void_MemoryStream_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         public unsafe override bool CanSeek
@@ -275,13 +273,13 @@ namespace Network
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr zero = IntPtr.Zero;
+                IntPtr exception = IntPtr.Zero;
                 IntPtr* array = null;
                 // CanSeek, CanRead and CanWrite are all dispatched virtually, so they report what
                 // the native runtime class answers.
-                IntPtr o = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_CanSeek_Public_Virtual_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
-                return *(bool*) (void*) IL2CPP.il2cpp_object_unbox(o);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_CanSeek_Public_Virtual_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return *(bool*) IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -292,11 +290,11 @@ namespace Network
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr zero = IntPtr.Zero;
+                IntPtr exception = IntPtr.Zero;
                 IntPtr* array = null;
-                IntPtr o = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_CanRead_Public_Virtual_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
-                return *(bool*) (void*) IL2CPP.il2cpp_object_unbox(o);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_CanRead_Public_Virtual_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return *(bool*) IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -307,11 +305,11 @@ namespace Network
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr zero = IntPtr.Zero;
+                IntPtr exception = IntPtr.Zero;
                 IntPtr* array = null;
-                IntPtr o = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_CanWrite_Public_Virtual_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
-                return *(bool*) (void*) IL2CPP.il2cpp_object_unbox(o);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_CanWrite_Public_Virtual_Boolean_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return *(bool*) IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -321,13 +319,13 @@ namespace Network
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr zero = IntPtr.Zero;
+                IntPtr exception = IntPtr.Zero;
                 IntPtr* array = null;
-                IntPtr o = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_Length_Public_Virtual_Int64_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_Length_Public_Virtual_Int64_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
                 // The result is unboxed as an 8-byte value to match the native Int64 return.
                 // Reading it at any other width would give a wrong number.
-                return *(long*) (void*) IL2CPP.il2cpp_object_unbox(o);
+                return *(long*) IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -337,13 +335,13 @@ namespace Network
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr zero = IntPtr.Zero;
+                IntPtr exception = IntPtr.Zero;
                 IntPtr* array = null;
-                IntPtr o = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_Position_Public_Virtual_Int64_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_get_Position_Public_Virtual_Int64_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
                 // Returns the virtual stream position as a long. The int position field above may
                 // hold a different value.
-                return *(long*) (void*) IL2CPP.il2cpp_object_unbox(o);
+                return *(long*) IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -352,24 +350,24 @@ namespace Network
         public unsafe override void Flush()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = null;
             // Virtual dispatch, so a native override of Flush is the one that runs.
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_Flush_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_Flush_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(0)]
         public unsafe override int ReadByte()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr zero = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             IntPtr* array = null;
-            IntPtr o = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_ReadByte_Public_Virtual_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref zero);
-            Il2CppException.RaiseExceptionIfNecessary(zero);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), Network.NetWrite.NativeMethodInfoPtr_ReadByte_Public_Virtual_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) array, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
             // The int result is unboxed as-is, with no mapping applied. Its meaning is whatever
             // the native ReadByte returns.
-            return *(int*) (void*) IL2CPP.il2cpp_object_unbox(o);
+            return *(int*) IL2CPP.il2cpp_object_unbox(result);
         }
 
         static NetWrite()
