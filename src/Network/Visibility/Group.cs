@@ -18,7 +18,7 @@ namespace Network.Visibility
         {
             get
             {
-                nint valuePtr = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_manager));
+                nint valuePtr = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_manager));
                 // The field holds a native object pointer, not the object itself.
                 nint objPtr = *(nint*)valuePtr;
                 Manager result;
@@ -35,7 +35,7 @@ namespace Network.Visibility
                 // Reference fields are stored through the GC write barrier so the native collector
                 // sees the new reference. A plain pointer store, as used for ID, would bypass it.
                 // A null value stores zero.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(this.Pointer, (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_manager)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(this.Pointer, (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_manager)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -44,14 +44,14 @@ namespace Network.Visibility
         {
             get
             {
-                nint valuePtr = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_ID));
+                nint valuePtr = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_ID));
                 return *(uint*)valuePtr;
             }
 
             // ID and bounds hold no references, so they are written in place without a barrier.
             set
             {
-                *(uint*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_ID)) = value;
+                *(uint*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_ID)) = value;
             }
         }
 
@@ -60,7 +60,7 @@ namespace Network.Visibility
         {
             get
             {
-                nint valuePtr = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_bounds));
+                nint valuePtr = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_bounds));
                 // Bounds is a struct, so this returns a copy. Changing the returned value leaves
                 // the group unchanged until it is assigned back through the setter.
                 return *(UnityEngine.Bounds*)valuePtr;
@@ -68,7 +68,7 @@ namespace Network.Visibility
 
             set
             {
-                *(UnityEngine.Bounds*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_bounds)) = value;
+                *(UnityEngine.Bounds*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_bounds)) = value;
             }
         }
 
@@ -77,7 +77,7 @@ namespace Network.Visibility
         {
             get
             {
-                nint valuePtr = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_networkables));
+                nint valuePtr = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_networkables));
                 nint objPtr = *(nint*)valuePtr;
                 ListHashSet<Networkable> result;
                 if (objPtr == IntPtr.Zero) result = null;
@@ -87,7 +87,7 @@ namespace Network.Visibility
 
             set
             {
-                IL2CPP.il2cpp_gc_wbarrier_set_field(this.Pointer, (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_networkables)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(this.Pointer, (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_networkables)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -96,7 +96,7 @@ namespace Network.Visibility
         {
             get
             {
-                nint valuePtr = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_subscribers));
+                nint valuePtr = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_subscribers));
                 nint objPtr = *(nint*)valuePtr;
                 Il2CppSystem.Collections.Generic.List<Connection> result;
                 if (objPtr == IntPtr.Zero) result = null;
@@ -106,7 +106,7 @@ namespace Network.Visibility
 
             set
             {
-                IL2CPP.il2cpp_gc_wbarrier_set_field(this.Pointer, (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_subscribers)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(this.Pointer, (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_subscribers)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -121,13 +121,13 @@ namespace Network.Visibility
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 IntPtr exception = IntPtr.Zero;
                 IntPtr* parameters = null;
-                IntPtr input = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isGlobal_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)parameters, ref exception);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_isGlobal_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)parameters, ref exception);
                 // A native exception must be rethrown before the result is touched, because the
                 // returned pointer is not a valid boxed value when the call failed.
                 Il2CppException.RaiseExceptionIfNecessary(exception);
                 // The runtime returns value types boxed, so the bool is read from the unboxed
                 // payload.
-                return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(input);
+                return *(bool*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -210,9 +210,9 @@ namespace Network.Visibility
             IntPtr exception = IntPtr.Zero;
             IntPtr* parameters = null;
             // Same boxed-result pattern as isGlobal: check for the exception, then unbox.
-            IntPtr input = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_HasSubscribers_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)parameters, ref exception);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_HasSubscribers_Public_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)parameters, ref exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
-            return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(input);
+            return *(bool*)IL2CPP.il2cpp_object_unbox(result);
         }
 
         private static readonly nint NativeMethodInfoPtr_ToString_Public_Virtual_String_0;
@@ -225,10 +225,10 @@ namespace Network.Visibility
             IntPtr* parameters = null;
             // ToString is virtual on the native side too, so it is dispatched the same way as
             // Dispose.
-            IntPtr input = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ToString_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)parameters, ref exception);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ToString_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)parameters, ref exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
             // The native string is converted into a new managed string.
-            return IL2CPP.Il2CppStringToManaged(input);
+            return IL2CPP.Il2CppStringToManaged(result);
         }
 
         static Group()
