@@ -24,7 +24,7 @@ namespace Network
         public unsafe Defines() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<Defines>.NativeClassPtr)) {
             IntPtr __exception = default;
             IntPtr* __args = null;
-            var returnValue = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref __exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref __exception);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(__exception);
         }
         
@@ -39,7 +39,7 @@ namespace Network
                 byte returnValue;
                 // Read from the native side on every access and never cached, so a native change
                 // shows up at once.
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_lowestUserPacket, (byte*)(&returnValue));
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_lowestUserPacket, &returnValue);
                 return returnValue;
             }
         }
@@ -50,7 +50,7 @@ namespace Network
             {
                 // A four-byte int to match the native field, so the copy fills it exactly.
                 int returnValue;
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_packetHeaderSize, (int*)(&returnValue));
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_packetHeaderSize, &returnValue);
                 return returnValue;
             }
         }
