@@ -23,28 +23,27 @@ namespace Network
 				// This only checks that the wrapper still has a native pointer. It throws here,
 				// before invoking, if the pointer is zero.
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = default(IntPtr);
-				IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_get_read_Public_NetRead_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref intPtr);
-				// A native exception is written into intPtr rather than thrown, so this call is
+				IntPtr exception = default(IntPtr);
+				IntPtr result = IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_get_read_Public_NetRead_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+				// A native exception is written into exception rather than thrown, so this call is
 				// what turns it into a managed exception.
-				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
-				IntPtr intPtr3 = intPtr2;
+				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 				// A null native result maps to null. Otherwise each call builds a new wrapper, so
 				// two reads of the same buffer are not reference-equal.
-				return (intPtr3 == (IntPtr)0) ? null : new Network.NetRead(intPtr3);
+				return (result == IntPtr.Zero) ? null : new Network.NetRead(result);
 			}
 			[CallerCount(16)]
 			[CachedScanResults(RefRangeStart = 12449, RefRangeEnd = 12465, XrefRangeStart = 12449, XrefRangeEnd = 12465, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 			set
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = default(IntPtr);
+				IntPtr exception = default(IntPtr);
 				// The argument array holds one pointer slot per native parameter, in the native
 				// signature's order.
 				IntPtr* ptr = stackalloc IntPtr[1];
 				*ptr = IL2CPP.Il2CppObjectBaseToPtr(value);
-				IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_set_read_Private_Void_NetRead_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+				IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_set_read_Private_Void_NetRead_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 			}
 		}
 
@@ -55,22 +54,21 @@ namespace Network
 			get
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = default(IntPtr);
-				IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_get_write_Public_NetWrite_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref intPtr);
-				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
-				IntPtr intPtr3 = intPtr2;
-				return (intPtr3 == (IntPtr)0) ? null : new Network.NetWrite(intPtr3);
+				IntPtr exception = default(IntPtr);
+				IntPtr result = IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_get_write_Public_NetWrite_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
+				return (result == IntPtr.Zero) ? null : new Network.NetWrite(result);
 			}
 			[CallerCount(1)]
 			[CachedScanResults(RefRangeStart = 12440, RefRangeEnd = 12441, XrefRangeStart = 12440, XrefRangeEnd = 12441, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 			set
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = default(IntPtr);
+				IntPtr exception = default(IntPtr);
 				IntPtr* ptr = stackalloc IntPtr[1];
 				*ptr = IL2CPP.Il2CppObjectBaseToPtr(value);
-				IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_set_write_Private_Void_NetWrite_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+				IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_set_write_Private_Void_NetWrite_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+				Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 			}
 		}
 
@@ -78,9 +76,9 @@ namespace Network
 		[CachedScanResults(RefRangeStart = 557182, RefRangeEnd = 557185, XrefRangeStart = 557158, XrefRangeEnd = 557182, MetadataInitTokenRva = 37331956L, MetadataInitFlagRva = 47762311L)]
 		public unsafe BaseNetwork() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<BaseNetwork>.NativeClassPtr))
 		{
-			IntPtr intPtr = default(IntPtr);
-			IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref intPtr);
-			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr exception = default(IntPtr);
+			IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
 
 		[CallerCount(7491)]
@@ -88,14 +86,14 @@ namespace Network
 		public virtual unsafe void Send(SendInfo sendinfo, MemoryStream data)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exception = default(IntPtr);
 			IntPtr* ptr = stackalloc IntPtr[2];
 			*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(sendinfo));
 			ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(data);
 			// The method is looked up on this instance's runtime class, so a native subclass
 			// override of Send runs, not only the base implementation.
-			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), BaseNetwork.NativeMethodInfoPtr_Send_Public_Virtual_New_Void_SendInfo_MemoryStream_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), BaseNetwork.NativeMethodInfoPtr_Send_Public_Virtual_New_Void_SendInfo_MemoryStream_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
 
 		[CallerCount(4)]
@@ -103,12 +101,12 @@ namespace Network
 		public unsafe void Decrypt(Connection connection, Network.NetRead read)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exception = default(IntPtr);
 			IntPtr* ptr = stackalloc IntPtr[2];
 			*ptr = IL2CPP.Il2CppObjectBaseToPtr(connection);
 			ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(read);
-			IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_Decrypt_Public_Void_Connection_NetRead_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_Decrypt_Public_Void_Connection_NetRead_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
 
 		[CallerCount(3)]
@@ -116,12 +114,12 @@ namespace Network
 		public unsafe void Record(Connection connection, global::Il2CppSystem.IO.Stream stream)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exception = default(IntPtr);
 			IntPtr* ptr = stackalloc IntPtr[2];
 			*ptr = IL2CPP.Il2CppObjectBaseToPtr(connection);
 			ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(stream);
-			IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_Record_Public_Void_Connection_Stream_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IL2CPP.il2cpp_runtime_invoke(BaseNetwork.NativeMethodInfoPtr_Record_Public_Void_Connection_Stream_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 		}
 
 		[CallerCount(940)]
@@ -129,15 +127,15 @@ namespace Network
 		public virtual unsafe string GetDebug(Connection connection)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = default(IntPtr);
+			IntPtr exception = default(IntPtr);
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = IL2CPP.Il2CppObjectBaseToPtr(connection);
 			// GetDebug is dispatched virtually, like Send, so a subclass override supplies the
 			// text.
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), BaseNetwork.NativeMethodInfoPtr_GetDebug_Public_Virtual_New_String_Connection_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), BaseNetwork.NativeMethodInfoPtr_GetDebug_Public_Virtual_New_String_Connection_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+			Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
 			// The native string is copied into a managed string.
-			return IL2CPP.Il2CppStringToManaged(intPtr2);
+			return IL2CPP.Il2CppStringToManaged(result);
 		}
 
 		static BaseNetwork()
@@ -174,16 +172,16 @@ namespace Network
 			{
 				// This reads the backing field directly at its native offset, bypassing the native
 				// getter.
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__read_k__BackingField));
-				IntPtr intPtr2 = *(IntPtr*)intPtr;
-				return (intPtr2 == (IntPtr)0) ? null : new Network.NetRead(intPtr2);
+				IntPtr valuePtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__read_k__BackingField));
+				IntPtr objPtr = *(IntPtr*)valuePtr;
+				return (objPtr == IntPtr.Zero) ? null : new Network.NetRead(objPtr);
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IntPtr instance = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// The store goes through the GC write barrier so the native collector tracks the
 				// new reference. A plain pointer write would skip that.
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__read_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(instance, (IntPtr)((byte*)instance + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__read_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -191,14 +189,14 @@ namespace Network
 		{
 			get
 			{
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__write_k__BackingField));
-				IntPtr intPtr2 = *(IntPtr*)intPtr;
-				return (intPtr2 == (IntPtr)0) ? null : new Network.NetWrite(intPtr2);
+				IntPtr valuePtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__write_k__BackingField));
+				IntPtr objPtr = *(IntPtr*)valuePtr;
+				return (objPtr == IntPtr.Zero) ? null : new Network.NetWrite(objPtr);
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__write_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IntPtr instance = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(instance, (IntPtr)((byte*)instance + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr__write_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -210,14 +208,14 @@ namespace Network
 		{
 			get
 			{
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr_cryptography));
-				IntPtr intPtr2 = *(IntPtr*)intPtr;
-				return (intPtr2 == (IntPtr)0) ? null : new INetworkCryptocraphy(intPtr2);
+				IntPtr valuePtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr_cryptography));
+				IntPtr objPtr = *(IntPtr*)valuePtr;
+				return (objPtr == IntPtr.Zero) ? null : new INetworkCryptocraphy(objPtr);
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr_cryptography)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IntPtr instance = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(instance, (IntPtr)((byte*)instance + (int)IL2CPP.il2cpp_field_get_offset(BaseNetwork.NativeFieldInfoPtr_cryptography)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
