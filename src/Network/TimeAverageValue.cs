@@ -10,7 +10,6 @@ using Object = Il2CppSystem.Object;
 
 namespace Network
 {
-    // Namespace: Network
     public class TimeAverageValue : Object
     {
         // Fields
@@ -31,13 +30,13 @@ namespace Network
         public unsafe ulong Calculate()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr val = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             // This is an instance call with no arguments, so the argument array is null. A native
-            // exception is written into val rather than thrown.
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr_Calculate_Public_UInt64_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
+            // exception is written into exception rather than thrown.
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr_Calculate_Public_UInt64_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
             // This must run after the invoke and before the result is read, because result cannot
             // be used after a native failure.
-            Il2CppException.RaiseExceptionIfNecessary(val);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
             // The native call returns the ulong boxed, so it is unboxed and read as eight bytes.
             // Reading it as any other type would misread the value.
             return *(ulong*)IL2CPP.il2cpp_object_unbox(result);
@@ -48,18 +47,18 @@ namespace Network
         public unsafe void Increment()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr val = IntPtr.Zero;
-            IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr_Increment_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
-            Il2CppException.RaiseExceptionIfNecessary(val);
+            IntPtr exception = IntPtr.Zero;
+            IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr_Increment_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(0)]
         public unsafe void Reset()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr val = IntPtr.Zero;
-            IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr_Reset_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
-            Il2CppException.RaiseExceptionIfNecessary(val);
+            IntPtr exception = IntPtr.Zero;
+            IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr_Reset_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         /// <summary>
@@ -70,9 +69,9 @@ namespace Network
         [CachedScanResults(RefRangeStart = 9214, RefRangeEnd = 10449, XrefRangeStart = 9214, XrefRangeEnd = 10449, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe TimeAverageValue() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<TimeAverageValue>.NativeClassPtr))
         {
-            IntPtr val = IntPtr.Zero;
-            IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
-            Il2CppException.RaiseExceptionIfNecessary(val);
+            IntPtr exception = IntPtr.Zero;
+            IL2CPP.il2cpp_runtime_invoke(TimeAverageValue.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         // Constructors
@@ -101,14 +100,14 @@ namespace Network
             get {
                 // The field address is the object base plus the native field offset, and it is
                 // recomputed on every access.
-                IntPtr v1 = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValue.NativeFieldInfoPtr_data));
+                IntPtr valuePtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValue.NativeFieldInfoPtr_data));
                 // This returns a copy of the struct. Changing the copy leaves the native object
                 // untouched until it is assigned back through the setter.
-                return *(TimeAverageValueData*)v1;
+                return *(TimeAverageValueData*)valuePtr;
             }
             set {
-                IntPtr v3 = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValue.NativeFieldInfoPtr_data));
-                *(TimeAverageValueData*)v3 = value;
+                IntPtr valuePtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValue.NativeFieldInfoPtr_data));
+                *(TimeAverageValueData*)valuePtr = value;
             }
         }
     }

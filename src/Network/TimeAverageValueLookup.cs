@@ -10,7 +10,6 @@ using Object = Il2CppSystem.Object;
 
 namespace Network
 {
-    // Namespace: Network
     public class TimeAverageValueLookup<T> : Object
     {
         // Fields
@@ -31,9 +30,9 @@ namespace Network
         public unsafe void Clear()
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr val = IntPtr.Zero;
-            IL2CPP.il2cpp_runtime_invoke(TimeAverageValueLookup<T>.NativeMethodInfoPtr_Clear_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
-            Il2CppException.RaiseExceptionIfNecessary(val);
+            IntPtr exception = IntPtr.Zero;
+            IL2CPP.il2cpp_runtime_invoke(TimeAverageValueLookup<T>.NativeMethodInfoPtr_Clear_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(0)]
@@ -42,9 +41,9 @@ namespace Network
         {
             // The preceding allocation skips the native constructor, and this invoke runs it.
             // Without it the native fields keep their zeroed defaults.
-            IntPtr val = IntPtr.Zero;
-            IL2CPP.il2cpp_runtime_invoke(TimeAverageValueLookup<T>.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
-            Il2CppException.RaiseExceptionIfNecessary(val);
+            IntPtr exception = IntPtr.Zero;
+            IL2CPP.il2cpp_runtime_invoke(TimeAverageValueLookup<T>.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         // Constructors
@@ -98,7 +97,7 @@ namespace Network
             }
             set {
                 IntPtr v3 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr v4 = (IntPtr)((byte*)(void*)v3 + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValueLookup<T>.NativeFieldInfoPtr_dict));
+                IntPtr v4 = (IntPtr)((byte*)v3 + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValueLookup<T>.NativeFieldInfoPtr_dict));
                 // The store goes through the GC write barrier so the collector tracks the new
                 // reference. A raw pointer write would bypass that tracking.
                 IL2CPP.il2cpp_gc_wbarrier_set_field(v3, v4, IL2CPP.Il2CppObjectBaseToPtr(value));

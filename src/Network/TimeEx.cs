@@ -11,7 +11,6 @@ using Object = Il2CppSystem.Object;
 
 namespace Network
 {
-    // Namespace: Network
     public abstract class TimeEx : Object
     {
         // Fields
@@ -25,13 +24,13 @@ namespace Network
             [CachedScanResults(RefRangeStart = 557494, RefRangeEnd = 557496, XrefRangeStart = 557488, XrefRangeEnd = 557494, MetadataInitTokenRva = 37442876L, MetadataInitFlagRva = 47762408L)]
             get
             {
-                IntPtr val = IntPtr.Zero;
+                IntPtr exception = IntPtr.Zero;
                 // The property is static, so the instance argument is IntPtr.Zero and no arguments
                 // are passed.
-                IntPtr num = IL2CPP.il2cpp_runtime_invoke(TimeEx.NativeMethodInfoPtr_get_realtimeSinceStartup_Public_Static_Double_0, IntPtr.Zero, (void**)null, ref val);
-                Il2CppException.RaiseExceptionIfNecessary(val);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(TimeEx.NativeMethodInfoPtr_get_realtimeSinceStartup_Public_Static_Double_0, IntPtr.Zero, null, ref exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
                 // The double comes back boxed and is unboxed and read as eight bytes.
-                return *(double*)IL2CPP.il2cpp_object_unbox(num);
+                return *(double*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -41,12 +40,12 @@ namespace Network
             [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 557496, XrefRangeEnd = 557501, MetadataInitTokenRva = 37442836L, MetadataInitFlagRva = 47762409L)]
             get
             {
-                IntPtr val = IntPtr.Zero;
+                IntPtr exception = IntPtr.Zero;
                 // This is a static call like the one above, with any native exception captured in
-                // val before the boxed double is read.
-                IntPtr num = IL2CPP.il2cpp_runtime_invoke(TimeEx.NativeMethodInfoPtr_get_currentTimestamp_Public_Static_Double_0, IntPtr.Zero, (void**)null, ref val);
-                Il2CppException.RaiseExceptionIfNecessary(val);
-                return *(double*)IL2CPP.il2cpp_object_unbox(num);
+                // exception before the boxed double is read.
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(TimeEx.NativeMethodInfoPtr_get_currentTimestamp_Public_Static_Double_0, IntPtr.Zero, null, ref exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return *(double*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -74,18 +73,17 @@ namespace Network
                 IntPtr val;
                 // The static field's pointer is copied into the local before it is wrapped.
                 IL2CPP.il2cpp_field_static_get_value(TimeEx.NativeFieldInfoPtr_stopwatch, &val);
-                IntPtr v2 = val;
                 Stopwatch val2;
                 // A zero pointer means the field is unset, and the getter returns null instead of
                 // a Stopwatch.
-                if (v2 == IntPtr.Zero)
+                if (val == IntPtr.Zero)
                 {
                     val2 = null;
                 }
                 else
                 {
                     // Each read makes a new wrapper around the same native object.
-                    val2 = new Stopwatch(v2);
+                    val2 = new Stopwatch(val);
                 }
                 return val2;
             }
