@@ -10,21 +10,21 @@ namespace Il2CppInterop.Runtime
 {
     public static unsafe class IL2CPP
     {
-        public static IntPtr GetIl2CppClass(string assemblyName, string namespaze, string className)
-            => HostRuntime.Find(assemblyName, namespaze, className)?.Handle ?? IntPtr.Zero;
+        public static IntPtr GetIl2CppClass(string assemblyName, string ns, string className)
+            => HostRuntime.Find(assemblyName, ns, className)?.Handle ?? IntPtr.Zero;
 
-        public static IntPtr GetIl2CppField(IntPtr clazz, string fieldName)
+        public static IntPtr GetIl2CppField(IntPtr klass, string fieldName)
         {
-            for (var c = HostRuntime.From<NativeClass>(clazz); c != null; c = c.Parent)
+            for (var c = HostRuntime.From<NativeClass>(klass); c != null; c = c.Parent)
                 foreach (var field in c.Fields)
                     if (field.Name == fieldName) return field.Handle;
             return IntPtr.Zero;
         }
 
         /// <summary>A token that the class does not hold gives zero, not an error.</summary>
-        public static IntPtr GetIl2CppMethodByToken(IntPtr clazz, int token)
+        public static IntPtr GetIl2CppMethodByToken(IntPtr klass, int token)
         {
-            foreach (var method in HostRuntime.From<NativeClass>(clazz)?.Methods ?? new())
+            foreach (var method in HostRuntime.From<NativeClass>(klass)?.Methods ?? new())
                 if (method.Token == token) return method.Handle;
             return IntPtr.Zero;
         }
