@@ -78,29 +78,29 @@ namespace Network
         public unsafe Il2CppSystem.Collections.Generic.Dictionary<T, TimeAverageValue> dict
         {
             get {
-                IntPtr v1 = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValueLookup<T>.NativeFieldInfoPtr_dict));
-                IntPtr v2 = *(IntPtr*)v1;
-                Il2CppSystem.Collections.Generic.Dictionary<T, TimeAverageValue> val;
+                IntPtr valuePtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValueLookup<T>.NativeFieldInfoPtr_dict));
+                IntPtr objPtr = *(IntPtr*)valuePtr;
+                Il2CppSystem.Collections.Generic.Dictionary<T, TimeAverageValue> result;
                 // A zero pointer means the native dictionary is absent, and callers get null
                 // rather than an empty dictionary.
-                if (v2 == IntPtr.Zero)
+                if (objPtr == IntPtr.Zero)
                 {
-                    val = null;
+                    result = null;
                 }
                 else
                 {
                     // Each read makes a new wrapper, so two reads never give the same managed
                     // reference even when they point at one native dictionary.
-                    val = new Il2CppSystem.Collections.Generic.Dictionary<T, TimeAverageValue>(v2);
+                    result = new Il2CppSystem.Collections.Generic.Dictionary<T, TimeAverageValue>(objPtr);
                 }
-                return val;
+                return result;
             }
             set {
-                IntPtr v3 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr v4 = (IntPtr)((byte*)v3 + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValueLookup<T>.NativeFieldInfoPtr_dict));
+                IntPtr instance = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr valuePtr = (IntPtr)((byte*)instance + (int)IL2CPP.il2cpp_field_get_offset(TimeAverageValueLookup<T>.NativeFieldInfoPtr_dict));
                 // The store goes through the GC write barrier so the collector tracks the new
                 // reference. A raw pointer write would bypass that tracking.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(v3, v4, IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(instance, valuePtr, IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
     }
